@@ -1,0 +1,49 @@
+using System.Collections.Generic;
+using System.Linq;
+
+namespace GlobaleDefinitionen.Extensions
+{
+    public static class ListExtensions
+    {
+        public static void AddRange<T>(this IList<T> liste, IEnumerable<T> range)
+        {
+            if (liste == null || range == null)
+            {
+                return;
+            }
+
+            foreach (var objekt in range)
+            {
+                liste.Add(objekt);
+            }
+        }
+
+        public static bool IstGleich<T>(this IList<T> liste, IList<T> other)
+        {
+            if (liste == null)
+            {
+                return other == null;
+            }
+
+            // Two empty lists are equal, but an empty list and null are not.
+            if (liste.Count == 0)
+            {
+                return other != null && other.Count == 0;
+            }
+
+            if (liste.Count > 0)
+            {
+                if (other == null || other.Count == 0)
+                {
+                    return false;
+                }
+            }
+
+            // This compares as sets: counts plus mutual Contains. [1,1,2] and [1,2,2] count as
+            // equal. Each Contains is linear, so the whole check is quadratic.
+            return liste.Count == other.Count &&
+                   liste.All(other.Contains) &&
+                   other.All(liste.Contains);
+        }
+    }
+}
