@@ -234,12 +234,12 @@ namespace GlobaleDefinitionen
         /// </summary>
         public string Error
         {
-            get { return ErmittleFehlermeldung(string.Empty, Pruefung: _Pruefung, Element: this); }
+            get { return ErmittleFehlermeldung(string.Empty, _Pruefung, this); }
         }
 
         public string this[string columnName]
         {
-            get { return ErmittleFehlermeldung(columnName, Pruefung: _Pruefung, Element: this); }
+            get { return ErmittleFehlermeldung(columnName, _Pruefung, this); }
         }
     }
 }

@@ -163,7 +163,7 @@ namespace GlobaleDefinitionen
         /// </summary>
         public string Error
         {
-            get { return ErmittleFehlermeldung(string.Empty, Pruefung: _Pruefung, Element: this); }
+            get { return ErmittleFehlermeldung(string.Empty, _Pruefung, this); }
         }
 
         /// <summary>
@@ -171,7 +171,7 @@ namespace GlobaleDefinitionen
         /// </summary>
         public string this[string columnName]
         {
-            get { return ErmittleFehlermeldung(columnName, Pruefung: _Pruefung, Element: this); }
+            get { return ErmittleFehlermeldung(columnName, _Pruefung, this); }
         }
     }
 }

@@ -19,6 +19,12 @@ namespace GlobaleDefinitionen
 
         private FehlerObjekt _Fehler;
 
+        protected PruefungBasis()
+        {
+            _Regeln = new List<MemberRegeln<T1>>();
+            _ErstelleRegeln();
+        }
+
         /// <summary>
         /// Returns a distinct copy, so callers never change the internal list; before any
         /// validation it is empty.

@@ -8,10 +8,10 @@ namespace GlobaleDefinitionen.Extensions
     {
         private static MethodInfo TryParseMethod(this Type type)
         {
-            // Single throws if the type has no two-parameter TryParse or has more than one, so
-            // TryParse and TryCast only suit types with exactly one such overload.
+            // The two-parameter TryParse whose first parameter is a string, the one the value is
+            // passed to; Single throws if the type has none.
             return type.GetMethods().
-                Where(p => p.Name == "TryParse" && p.GetParameters().Count() == 2).Single();
+                Where(p => p.Name == "TryParse" && p.GetParameters().Count() == 2 && p.GetParameters()[0].ParameterType == typeof(string)).Single();
         }
 
         public static Boolean TryParse(this Type type, object value, out object result)
