@@ -9,7 +9,7 @@ namespace GlobaleDefinitionen
 	/// Base contract for table records, combining an identity dictionary, a change status and
 	/// change notification.
 	/// </summary>
-	public interface IAbbildung : IAbbildungBasis, INotifyPropertyChanged
+	public interface IAbbildung : IAbbildungBasis, INotifyPropertyChanged, IDataErrorInfo
 	{
 		/// <summary>
 		/// This maps column names to key values, and a key made of several columns has one entry

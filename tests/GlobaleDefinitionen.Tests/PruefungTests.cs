@@ -1,3 +1,4 @@
+using System.ComponentModel;
 using System.Linq;
 using ElvoNex.Resourcen;
 using Xunit;
@@ -26,7 +27,7 @@ namespace GlobaleDefinitionen.Tests
             new ServerParameter { Sprache = sprache };
             try
             {
-                var benu = new Benu { benu_userid = 7, benu_login = "admin" };
+                IDataErrorInfo benu = new Benu { benu_userid = 7, benu_login = "admin" };
                 Assert.Equal("Die Sprache fehlt.\r\nDas Login fehlt.", benu.Error);
                 Assert.Equal(string.Empty, benu["benu_login"]);
                 Assert.Equal("Die Bezeichnung fehlt.", new Benu { benu_sprache = "de" }["benu_login"]);
