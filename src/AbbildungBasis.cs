@@ -54,6 +54,15 @@ namespace GlobaleDefinitionen
             PropertyChanged += OnPropertyChangedFuerLookupFelder;
         }
 
+        [OnDeserialized]
+        private void _NachDeserialisierung(StreamingContext context)
+        {
+            // The data contract serializer skips the constructor, except for a derived class without
+            // [DataContract]; removing first keeps that one from subscribing twice.
+            PropertyChanged -= OnPropertyChangedFuerLookupFelder;
+            _Initialisiere();
+        }
+
         #endregion
 
         #region public

@@ -19,9 +19,7 @@ namespace GlobaleDefinitionen
 		{
 			if (ReferenceEquals(null, other)) return false;
 			if (ReferenceEquals(this, other)) return true;
-			// Fehlernummer is not compared, so entries differing only in number are equal;
-			// GetHashCode also leaves it out, which keeps both consistent.
-			return Equals(other.Fehlermeldung, Fehlermeldung) && Equals(other.Anzeigetext, Anzeigetext) && Equals(other.ImplementationsTyp, ImplementationsTyp) && Equals(other.Schluessel, Schluessel) && Equals(other.Anzeigetext, Anzeigetext);
+			return Equals(other.Fehlermeldung, Fehlermeldung) && Equals(other.Anzeigetext, Anzeigetext) && Equals(other.ImplementationsTyp, ImplementationsTyp) && Equals(other.Schluessel, Schluessel) && other.Fehlernummer == Fehlernummer;
 		}
 
 		public override bool Equals(object obj)
@@ -42,7 +40,7 @@ namespace GlobaleDefinitionen
 				hashCode = (hashCode * 397) ^ (Anzeigetext != null ? Anzeigetext.GetHashCode() : 0);
 				hashCode = (hashCode * 397) ^ (ImplementationsTyp != null ? ImplementationsTyp.GetHashCode() : 0);
 				hashCode = (hashCode * 397) ^ (Schluessel != null ? Schluessel.GetHashCode() : 0);
-				hashCode = (hashCode * 397) ^ (Anzeigetext != null ? Anzeigetext.GetHashCode() : 0);
+				hashCode = (hashCode * 397) ^ (int)Fehlernummer;
 				return hashCode;
 			}
 		}

@@ -80,9 +80,8 @@ namespace GlobaleDefinitionen
 		{
 			get
 			{
-				// Distinct returns a new sequence that is discarded, so duplicates remain in the
-				// returned list.
-				_Fehlermeldungen?.Distinct();
+				// Duplicates are dropped from the stored list.
+				_Fehlermeldungen = _Fehlermeldungen?.Distinct().ToList();
 				return _Fehlermeldungen;
 			}
 			set { _Fehlermeldungen = value; }
@@ -235,9 +234,9 @@ namespace GlobaleDefinitionen
 		{
 			unchecked
 			{
-				// Hashes by list reference, so two equal objects with different list instances
-				// usually hash differently.
-				return ( _Fehlermeldungen != null ? _Fehlermeldungen.GetHashCode() : 0 ) * 397 ^ ( EingefuegterSchluessel != null ? EingefuegterSchluessel.GetHashCode() : 0 );
+				// Hashes the distinct entries regardless of order, as Equals compares the lists as
+				// sets.
+				return ( _Fehlermeldungen != null ? _Fehlermeldungen.Distinct().Aggregate( 0, ( hash, fehler ) => hash ^ ( fehler != null ? fehler.GetHashCode() : 0 ) ) : 0 ) * 397 ^ ( EingefuegterSchluessel != null ? EingefuegterSchluessel.GetHashCode() : 0 );
 			}
 		}
 

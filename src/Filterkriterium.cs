@@ -34,9 +34,9 @@ namespace GlobaleDefinitionen
             set
             {
                 // A boxed DateTime matches this test too, so every date value is also copied into
-                // DatumsWert. Setting a non-date value later does not clear DatumsWert, and the
-                // getter keeps returning the old date.
-                if (value is DateTime?)
+                // DatumsWert, and null clears it. Another value leaves DatumsWert as it is: the JSON
+                // serializer reads DatumsWert first and then gives the date back in Wert as text.
+                if (value == null || value is DateTime?)
                     DatumsWert = ((DateTime?) value);
                 _Wert = value;
             }
@@ -135,14 +135,15 @@ namespace GlobaleDefinitionen
             unchecked
             {
                 // Combines fields with the factor 397 inside unchecked, so overflow wraps instead
-                // of throwing. FilterListe and Parameter add their reference hashes.
+                // of throwing. FilterListe and Parameter add their counts, as Equals compares their
+                // contents.
                 var hashCode = (_Wert != null ? _Wert.GetHashCode() : 0);
-                hashCode = (hashCode * 397) ^ (FilterListe != null ? FilterListe.GetHashCode() : 0);
+                hashCode = (hashCode * 397) ^ (FilterListe != null ? FilterListe.Count : 0);
                 hashCode = (hashCode * 397) ^ (Tabellenfeld != null ? Tabellenfeld.GetHashCode() : 0);
                 hashCode = (hashCode * 397) ^ (Operator != null ? Operator.GetHashCode() : 0);
                 hashCode = (hashCode * 397) ^ (int)Filtertyp;
                 hashCode = (hashCode * 397) ^ DatumsWert.GetHashCode();
-                hashCode = (hashCode * 397) ^ (Parameter != null ? Parameter.GetHashCode() : 0);
+                hashCode = (hashCode * 397) ^ (Parameter != null ? Parameter.Count : 0);
                 return hashCode;
             }
         }

@@ -27,9 +27,9 @@ namespace GlobaleDefinitionen
             set
             {
                 _Sprache = value;
-                // Setting the language also changes the global StaticsResourcen.BenutzerSprache.
-                // It is a data member, so deserializing a ServerParameter switches the
-                // process-wide language too.
+                // Setting the language also changes StaticsResourcen.BenutzerSprache for the
+                // current call. It is a data member, so deserializing a ServerParameter switches
+                // the language of that call too.
                 StaticsResourcen.BenutzerSprache = _Sprache;
             }
         }

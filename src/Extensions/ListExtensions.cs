@@ -39,11 +39,10 @@ namespace GlobaleDefinitionen.Extensions
                 }
             }
 
-            // This compares as sets: counts plus mutual Contains. [1,1,2] and [1,2,2] count as
-            // equal. Each Contains is linear, so the whole check is quadratic.
+            // Order does not matter, but each value must occur as often in both lists: [1,1,2] and
+            // [1,2,2] differ. Each count is linear, so the whole check is quadratic.
             return liste.Count == other.Count &&
-                   liste.All(other.Contains) &&
-                   other.All(liste.Contains);
+                   liste.All(x => liste.Count(y => Equals(x, y)) == other.Count(y => Equals(x, y)));
         }
     }
 }

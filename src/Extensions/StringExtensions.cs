@@ -256,7 +256,6 @@ namespace GlobaleDefinitionen.Extensions
 
             text = text.Replace('\x0003'.ToString(CultureInfo.InvariantCulture), string.Empty);
 
-            text = text.Replace("&amp;", "&");
             text = text.Replace("&lt;", "<");
             text = text.Replace("&gt;", ">");
 
@@ -287,6 +286,7 @@ namespace GlobaleDefinitionen.Extensions
             text = text.Replace("&ouml;", "ö");
             text = text.Replace("&Ouml;", "Ö");
             text = text.Replace("&szlig;", "ß");
+            text = text.Replace("&amp;", "&");
             text = text.Replace("<br>", "\r");
             text = text.Replace("\"\"", "\"");
             return text;
@@ -378,7 +378,7 @@ namespace GlobaleDefinitionen.Extensions
             {
                 builder.Remove(0, 1);
 
-                if (builder[builder.Length - 1] == '"')
+                if (builder.Length > 0 && builder[builder.Length - 1] == '"')
                 {
                     builder.Remove(builder.Length - 1, 1);
                 }
@@ -462,9 +462,9 @@ namespace GlobaleDefinitionen.Extensions
 
         public static string SafeReplace(this string input, string suche, string ersetzen, bool ganzesWort)
         {
-            // suche is used as a regex pattern without escaping, so regex metacharacters in it act
-            // as pattern syntax. The \b word boundaries only fit when suche begins and ends with
-            // word characters.
+            // suche is escaped, so it is searched as plain text. The \b word boundaries only fit
+            // when suche begins and ends with word characters.
+            suche = Regex.Escape(suche);
             var pattern = ganzesWort
                 ? string.Format(@"\b{0}\b", suche)
                 : suche;
@@ -473,6 +473,7 @@ namespace GlobaleDefinitionen.Extensions
 
         public static int SafeIndexOf(this string input, string suche, bool ganzesWort)
         {
+            suche = Regex.Escape(suche);
             var pattern = ganzesWort
                 ? string.Format(@"\b{0}\b", suche)
                 : suche;

@@ -61,10 +61,11 @@ namespace GlobaleDefinitionen.Extensions
             if (constuctors.HatElemente())
             {
                 // The constructor with the most parameters is chosen. Each argument is built
-                // recursively the same way, and the recursion has no depth limit.
+                // recursively the same way; a string gets an empty text and a parameter of the
+                // type itself gets null.
                 var constructor = type.GetConstructors().OrderByDescending(x => x.GetParameters().Count()).First();
                 var parameter = constructor.GetParameters();
-                var parameterInstance = parameter.Select(x => _InstanceType(x.ParameterType).CreateInstanceUsingConstructorWithMaxParameter()).ToList();
+                var parameterInstance = parameter.Select(x => x.ParameterType == typeof(string) ? string.Empty : x.ParameterType == type ? null : _InstanceType(x.ParameterType).CreateInstanceUsingConstructorWithMaxParameter()).ToList();
 
                 return Activator.CreateInstance(type, parameterInstance.ToArray());
             }

@@ -1,5 +1,7 @@
 using System;
 using System.Collections.Generic;
+using System.ComponentModel;
+using System.Runtime.Serialization;
 using Xunit;
 
 namespace GlobaleDefinitionen.Tests
@@ -11,6 +13,30 @@ namespace GlobaleDefinitionen.Tests
             var namen = new List<string>();
             abbildung.PropertyChanged += (sender, e) => namen.Add(e.PropertyName);
             return namen;
+        }
+
+        [DataContract]
+        public class MitLookup : AbbildungBasis
+        {
+            public int Aufrufe;
+            protected override Dictionary<string, object> _ErmittleID() { return null; }
+            public override IComparable Kennzeichen { get { return null; } }
+            public override object Schluessel { get { return null; } }
+            public override string Bezeichnung { get { return null; } }
+
+            protected override void OnPropertyChangedFuerLookupFelder(object sender, PropertyChangedEventArgs e)
+            {
+                Aufrufe++;
+            }
+        }
+
+        [Fact]
+        public void Deserialisierter_Datensatz_meldet_Aenderungen_an_die_Lookup_Felder()
+        {
+            var json = new JsonSerialisierer();
+            var abbildung = json.DeSerialisiere<MitLookup>(json.Serialisiere(new MitLookup()));
+            abbildung.Status = ElementStatus.Veraendert;
+            Assert.Equal(1, abbildung.Aufrufe);
         }
 
         [Fact]

@@ -68,12 +68,12 @@ namespace GlobaleDefinitionen.Tests
             fehler.Add("M3");
 
             Assert.True(fehler.HatFehler());
-            Assert.Equal("M1\r\nM1\r\nA2\r\nM3\r\n", fehler.ToString());
+            Assert.Equal("M1\r\nA2\r\nM3\r\n", fehler.ToString());
             Assert.Equal("A1\r\nA2\r\n", fehler.Anzeigetext());
             Assert.Equal("M1\r\nM3\r\n", fehler.Fehlermeldung());
 
             fehler.ProvideAnzeigeText();
-            Assert.Null(fehler.Fehlermeldungen[3].Anzeigetext);
+            Assert.Null(fehler.Fehlermeldungen[2].Anzeigetext);
 
             var ohneAnzeige = new FehlerObjekt("M");
             ohneAnzeige.ProvideAnzeigeText();
@@ -90,6 +90,7 @@ namespace GlobaleDefinitionen.Tests
             rechts.Add("A", "A");
 
             Assert.True(links.Equals(rechts));
+            Assert.Equal(links.GetHashCode(), rechts.GetHashCode());
             Assert.True(new FehlerObjekt().Equals(new FehlerObjekt((List<Fehler>)null)));
             Assert.False(new FehlerObjekt("A").Equals(new FehlerObjekt()));
             rechts.EingefuegterSchluessel = "1";

@@ -1,5 +1,6 @@
 using System.ComponentModel;
 using System.Linq;
+using System.Threading.Tasks;
 using ElvoNex.Resourcen;
 using Xunit;
 
@@ -93,6 +94,7 @@ namespace GlobaleDefinitionen.Tests
         public void ServerParameter_setzt_die_Benutzersprache()
         {
             new ServerParameter { Sprache = "en" };
+            Task.Run(() => new ServerParameter { Sprache = "de" }).Wait();
             Assert.Equal("en", StaticsResourcen.BenutzerSprache);
             StaticsResourcen.BenutzerSprache = null;
         }

@@ -52,7 +52,7 @@ namespace GlobaleDefinitionen.Tests
             liste.AddRange(null);
             Assert.Equal(new[] { 1, 2 }, liste);
 
-            Assert.True(new List<int> { 1, 1, 2 }.IstGleich(new List<int> { 1, 2, 2 }));
+            Assert.False(new List<int> { 1, 1, 2 }.IstGleich(new List<int> { 1, 2, 2 }));
             Assert.False(new List<int> { 1, 2 }.IstGleich(new List<int> { 1, 3 }));
             Assert.True(new List<int>().IstGleich(new List<int>()));
             Assert.False(new List<int>().IstGleich(null));
@@ -103,6 +103,18 @@ namespace GlobaleDefinitionen.Tests
             public IJsonSerialisierer Serialisierer;
         }
 
+        public class MitText
+        {
+            public MitText(string text, MitText vorgaenger)
+            {
+                Text = text;
+                Vorgaenger = vorgaenger;
+            }
+
+            public string Text;
+            public MitText Vorgaenger;
+        }
+
         [Fact]
         public void Typen_parsen_und_erzeugen()
         {
@@ -128,6 +140,9 @@ namespace GlobaleDefinitionen.Tests
             var aussen = (Aussen)typeof(Aussen).CreateInstanceUsingConstructorWithMaxParameter();
             Assert.NotNull(aussen.Innen);
             Assert.IsType<JsonSerialisierer>(aussen.Serialisierer);
+            var mitText = (MitText)typeof(MitText).CreateInstanceUsingConstructorWithMaxParameter();
+            Assert.Equal(string.Empty, mitText.Text);
+            Assert.Null(mitText.Vorgaenger);
         }
 
         [Fact]

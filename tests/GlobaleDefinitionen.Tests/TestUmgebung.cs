@@ -2,7 +2,7 @@ using System;
 using System.Globalization;
 using Xunit;
 
-// Resource language, culture and clock are process-wide settings of the library.
+// Culture and clock are process-wide settings of the library.
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 namespace GlobaleDefinitionen.Tests

@@ -30,6 +30,7 @@ namespace GlobaleDefinitionen.Tests
         [InlineData("\"ab\"", "\"ab\"")]
         [InlineData("a\r\nb\nc", "\"a b c\"")]
         [InlineData(" ", "\"\"")]
+        [InlineData("\"", "\"\"")]
         public void AlsStringFuerCsvDateien(string text, string erwartet)
         {
             Assert.Equal(erwartet, text.AlsStringFuerCsvDateien());
@@ -89,6 +90,8 @@ namespace GlobaleDefinitionen.Tests
             Assert.Equal(9, "category cat".SafeIndexOf("cat", true));
             Assert.Equal(0, "category cat".SafeIndexOf("cat", false));
             Assert.Equal(-1, "category".SafeIndexOf("cat", true));
+            Assert.Equal(2, "x (1) 1".SafeIndexOf("(1)", false));
+            Assert.Equal("2=2", "1+1=2".SafeReplace("1+1", "2", false));
         }
 
         [Fact]

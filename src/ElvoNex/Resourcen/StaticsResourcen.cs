@@ -1,5 +1,6 @@
 using System.Globalization;
 using System.Resources;
+using System.Threading;
 
 namespace ElvoNex.Resourcen
 {
@@ -12,10 +13,16 @@ namespace ElvoNex.Resourcen
 		private static readonly ResourceManager _ResourceManager =
 			new ResourceManager("GlobaleDefinitionen.ElvoNex.Resourcen.Resourcen", typeof(StaticsResourcen).Assembly);
 
+		private static readonly AsyncLocal<string> _BenutzerSprache = new AsyncLocal<string>();
+
 		/// <summary>
-		/// Wird von ServerParameter.Sprache gesetzt.
+		/// Wird von ServerParameter.Sprache gesetzt und gilt je Aufruf, nicht für den ganzen Prozess.
 		/// </summary>
-		public static string BenutzerSprache { get; set; }
+		public static string BenutzerSprache
+		{
+			get { return _BenutzerSprache.Value; }
+			set { _BenutzerSprache.Value = value; }
+		}
 
 		public static Texte Resourcen { get; } = new Texte();
 
