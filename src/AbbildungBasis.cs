@@ -92,7 +92,7 @@ namespace GlobaleDefinitionen
         [IgnoreDataMember]
         public abstract Object Schluessel { get; }
 
-        #region FIlter
+        #region Filter
 
         /// <summary>
         /// Verwende diese Methode um die gefilterte Abbildungsliste zu aktualisieren. Die Methode wird Rekursiv aufgerufen.
@@ -109,10 +109,10 @@ namespace GlobaleDefinitionen
                 // Dependent objects are updated after this object has raised its own change.
                 _SetzeAusgewaehltInAbhaengigen();
 
-                // Selected and NichtAusgewaehlt exclude each other. Setting one to true clears the
+                // Ausgewaehlt and NichtAusgewaehlt exclude each other. Setting one to true clears the
                 // other and raises an event for it. Setting it to false leaves the other
                 // unchanged.
-                if (_KeinerVonBeidenAusgewählt())
+                if (_NichtBeideAusgewaehlt())
                 {
                     return;
                 }
@@ -127,7 +127,7 @@ namespace GlobaleDefinitionen
         {
         }
 
-        private bool _KeinerVonBeidenAusgewählt()
+        private bool _NichtBeideAusgewaehlt()
         {
             return (!_NichtAusgewaehlt || !_Ausgewaehlt);
         }
@@ -141,7 +141,7 @@ namespace GlobaleDefinitionen
                 _NichtAusgewaehlt = value;
                 OnPropertyChanged(() => NichtAusgewaehlt);
 
-                if (_KeinerVonBeidenAusgewählt())
+                if (_NichtBeideAusgewaehlt())
                 {
                     return;
                 }

@@ -17,10 +17,10 @@ namespace GlobaleDefinitionen
                 // A user ID of 0 passes. Only negative IDs are reported.
                 if (element.benu_userid < 0)
                 {
-                    var cResourcen = StaticsResourcen.Resourcen;
-                    string text = cResourcen["KennzeichenFehlt"];
-                    string fehltext = cResourcen["KennzeichenFehlt"];
-                    fehler.Add(text, fehltext);
+                    var sResourcen = StaticsResourcen.Resourcen;
+                    string text = sResourcen["KennzeichenFehlt"];
+                    string caption = sResourcen["KennzeichenFehlt"];
+                    fehler.Add(text, caption);
                 }
             }
             if (propertyName == "benu_login" || string.IsNullOrEmpty(propertyName))

@@ -64,7 +64,7 @@ namespace GlobaleDefinitionen
 		/// </summary>
 		protected static FehlerObjekt _FehlerObjektFuer( Exception exception )
 		{
-			var fehlerObjekt = exception == null ? string.Empty : exception.ToString();
+			var fehlermeldung = exception == null ? string.Empty : exception.ToString();
 
 			var anzeigetext = string.Empty;
 			while( exception != null )
@@ -73,7 +73,7 @@ namespace GlobaleDefinitionen
 				exception = exception.InnerException;
 			}
 
-			return new FehlerObjekt( fehlerObjekt, anzeigetext );
+			return new FehlerObjekt( fehlermeldung, anzeigetext );
 		}
 	}
 }

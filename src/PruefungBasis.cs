@@ -91,13 +91,13 @@ namespace GlobaleDefinitionen
         public FehlerObjekt Pruefe(IAbbildung abbildung, string propertyName)
         {
             _Fehler = null;
-            var typeCheck = abbildung as T1;
-            if (typeCheck == null)
+            var element = abbildung as T1;
+            if (element == null)
             {
                 Fehler.Add("Keine Daten", null);
                 return Fehler;
             }
-            Fehler = FuehrePruefungenDurch(typeCheck, propertyName);
+            Fehler = FuehrePruefungenDurch(element, propertyName);
             return Fehler;
         }
 

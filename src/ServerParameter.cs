@@ -99,8 +99,8 @@ namespace GlobaleDefinitionen
     public class
         StringLaenge : StringLengthAttribute
     {
-        public StringLaenge(int i)
-            : base(i)
+        public StringLaenge(int maximaleLaenge)
+            : base(maximaleLaenge)
         {
             ErrorMessage = StaticsResourcen.Resourcen["EingabePruefen"];
         }

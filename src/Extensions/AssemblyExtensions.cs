@@ -50,9 +50,9 @@ namespace GlobaleDefinitionen.Extensions
         /// Only public exported classes count; interfaces and structs are left out even when they
         /// implement T.
         /// </summary>
-        public static IEnumerable<Type> GetAllTypes<T>(this Assembly assemby)
+        public static IEnumerable<Type> GetAllTypes<T>(this Assembly assembly)
         {
-            return assemby.ExportedTypes
+            return assembly.ExportedTypes
                 .Where(type => type.IsClass && typeof(T).IsAssignableFrom(type));
         }
     }

@@ -109,22 +109,22 @@ namespace GlobaleDefinitionen.Extensions
             return !string.IsNullOrWhiteSpace(theString) ? theString.TrimStart('0') : theString;
         }
 
-        public static string ErsetzenAb(this string String, int index, string neueZeichenkette)
+        public static string ErsetzenAb(this string theString, int index, string neueZeichenkette)
         {
             // The replacement must fit inside the string from index onward. Otherwise the input
             // comes back unchanged and its length is never altered. A null neueZeichenkette throws
             // here before the later check runs.
-            if (string.IsNullOrEmpty(String) || String.Length <= index || String.Substring(index).Length < neueZeichenkette.Length)
+            if (string.IsNullOrEmpty(theString) || theString.Length <= index || theString.Substring(index).Length < neueZeichenkette.Length)
             {
-                return String;
+                return theString;
             }
             if (string.IsNullOrEmpty(neueZeichenkette))
             {
-                return String;
+                return theString;
             }
             // This overwrites in place: "ABCDE" with index 1 and "xy" gives "AxyDE".
-            String = String.Remove(index, neueZeichenkette.Length);
-            return String.Insert(index, neueZeichenkette);
+            theString = theString.Remove(index, neueZeichenkette.Length);
+            return theString.Insert(index, neueZeichenkette);
         }
 
         public static string KuerzeAuf(this string theString, int laenge)

@@ -57,8 +57,8 @@ namespace GlobaleDefinitionen.Extensions
             {
                 return null;
             }
-            var constuctors = type.GetConstructors();
-            if (constuctors.HatElemente())
+            var constructors = type.GetConstructors();
+            if (constructors.HatElemente())
             {
                 // The constructor with the most parameters is chosen. Each argument is built
                 // recursively the same way; a string gets an empty text and a parameter of the
