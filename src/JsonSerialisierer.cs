@@ -9,8 +9,7 @@ namespace GlobaleDefinitionen
     /// Serializes to and from JSON with DataContractJsonSerializer in UTF-8. The factory delegates
     /// are internal so that streams and serializer can be swapped in tests.
     /// </summary>
-    public class
-        JsonSerialisierer : IJsonSerialisierer
+    public class JsonSerialisierer : IJsonSerialisierer
     {
         internal Func<MemoryStream> MemoryStreamSerialisierung = (() => new MemoryStream());
         internal Func<byte[], MemoryStream> MemoryStreamDeSerialisierung = (json => new MemoryStream(json));

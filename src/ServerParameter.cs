@@ -96,8 +96,7 @@ namespace GlobaleDefinitionen
     /// String length limit whose error text comes from the resource "EingabePruefen" rather than
     /// the default message.
     /// </summary>
-    public class
-        StringLaenge : StringLengthAttribute
+    public class StringLaenge : StringLengthAttribute
     {
         public StringLaenge(int maximaleLaenge)
             : base(maximaleLaenge)

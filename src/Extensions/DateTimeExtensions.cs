@@ -28,14 +28,14 @@ namespace GlobaleDefinitionen.Extensions
             // Years 1900 and 1 are treated as "no date" and give an empty string.
             if (d.Year == 1900 || d.Year == 1)
                 return string.Empty;
-            return string.Format(d.Date.ToString("d"));
+            return d.Date.ToString("d");
         }
 
         public static string DatumAlsStringFuerSqlServer(this DateTime d)
         {
             if (d.Year == 1900 || d.Year == 1)
                 return string.Empty;
-            return string.Format(d.ToString("yyyy-MM-ddTHH:mm:ss"));
+            return d.ToString("yyyy-MM-ddTHH:mm:ss");
         }
 
         public static string DatumAlsStringFuerDsFinVk(this DateTime d)
@@ -50,7 +50,7 @@ namespace GlobaleDefinitionen.Extensions
         {
             if (d.Year == 1900 || d.Year == 1)
                 return string.Empty;
-            return string.Format(d.ToString("yyyyMMddHHmmssfff"));
+            return d.ToString("yyyyMMddHHmmssfff");
         }
 
         /// <summary>
@@ -69,8 +69,7 @@ namespace GlobaleDefinitionen.Extensions
             }
 
             // The Z suffix is literal text, so the value must already be in UTC.
-            var model = string.Format("{0:yyyy-MM-ddTHH:mm:ss.fffZ}", dateTime);
-            return model;
+            return string.Format("{0:yyyy-MM-ddTHH:mm:ss.fffZ}", dateTime);
         }
     }
 }

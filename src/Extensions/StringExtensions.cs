@@ -296,8 +296,7 @@ namespace GlobaleDefinitionen.Extensions
         {
             var trennZeichen = new List<char>();
 
-            var parameter = format;
-            if (string.IsNullOrWhiteSpace(parameter))
+            if (string.IsNullOrWhiteSpace(format))
             {
                 return trennZeichen;
             }
@@ -305,7 +304,7 @@ namespace GlobaleDefinitionen.Extensions
             // Every character of the format other than '9' counts as a separator. Duplicates are
             // dropped.
             return
-                parameter.Where(x => x != '9')
+                format.Where(x => x != '9')
                     .Distinct()
                     .ToList();
         }

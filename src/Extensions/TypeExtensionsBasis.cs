@@ -47,7 +47,7 @@ namespace GlobaleDefinitionen.Extensions
 
         public static bool IsNumericType(this Type type)
         {
-            var numerics = new[] { typeof(Byte), typeof(SByte), typeof(UInt16), typeof(UInt32), typeof(UInt64), typeof(Int16), typeof(Int32), typeof(Int64), typeof(Decimal), typeof(Double), typeof(Single), typeof(Single) };
+            var numerics = new[] { typeof(Byte), typeof(SByte), typeof(UInt16), typeof(UInt32), typeof(UInt64), typeof(Int16), typeof(Int32), typeof(Int64), typeof(Decimal), typeof(Double), typeof(Single) };
             return numerics.Contains(type);
         }
 
@@ -63,7 +63,7 @@ namespace GlobaleDefinitionen.Extensions
                 // The constructor with the most parameters is chosen. Each argument is built
                 // recursively the same way; a string gets an empty text and a parameter of the
                 // type itself gets null.
-                var constructor = type.GetConstructors().OrderByDescending(x => x.GetParameters().Count()).First();
+                var constructor = constructors.OrderByDescending(x => x.GetParameters().Count()).First();
                 var parameter = constructor.GetParameters();
                 var parameterInstance = parameter.Select(x => x.ParameterType == typeof(string) ? string.Empty : x.ParameterType == type ? null : _InstanceType(x.ParameterType).CreateInstanceUsingConstructorWithMaxParameter()).ToList();
 
